@@ -15,7 +15,7 @@ namespace Tests
         const string longText = "a text long enough to need a wider column";
 
         [Fact]
-        public void saveExcelFile_writesTheSheetsInExcelsOrderWithTheirCells()
+        public void saveExcelFile_writesTheSheetsInListOrderWithTheirCells()
         {
             Excel excel = new Excel() { fileAddress = Path.Combine(dir, "book.xlsx") };
             Sheet fitted = new Sheet() { Name = "fitted", AutoFit = true };
@@ -33,7 +33,7 @@ namespace Tests
 
             using (XLWorkbook book = new XLWorkbook(excel.fileAddress))
             {
-                Assert.Equal(new[] { "plain", "Sheet3", "fitted", "Sheet1" }, book.Worksheets.Select(w => w.Name));
+                Assert.Equal(new[] { "fitted", "Sheet3", "plain", "Sheet1" }, book.Worksheets.Select(w => w.Name));
                 Assert.Equal(new[] { true, true, true, false }, book.Worksheets.Select(w => w.RightToLeft));
                 IXLWorksheet sheet = book.Worksheet("fitted");
                 Assert.Equal(longText, sheet.Cell(1, 1).GetString());
@@ -58,6 +58,20 @@ namespace Tests
         }
 
         [Fact]
+        public void saveExcelFile_replacesAnEarlierFile()
+        {
+            string path = Path.Combine(dir, "book.xlsx");
+            ExcelManager.saveExcelFile(new Excel() { fileAddress = path });
+
+            ExcelManager.saveExcelFile(new Excel() { fileAddress = path, Sheets = { new Sheet() { Name = "again" } } });
+
+            using (XLWorkbook book = new XLWorkbook(path))
+            {
+                Assert.Equal("again", book.Worksheets.First().Name);
+            }
+        }
+
+        [Fact]
         public void saveExcelFile_intoAMissingFolderThrowsAndWritesNothing()
         {
             string path = Path.Combine(dir, "missing", "book.xlsx");
@@ -79,7 +93,7 @@ namespace Tests
                 Assert.NotNull(answer(() => { ((Button)form.Controls["button1"]).PerformClick(); clicked = true; }, () => clicked));
                 using (XLWorkbook book = new XLWorkbook(Path.Combine(dir, @"D:\test\t1.xlsx")))
                 {
-                    Assert.Equal(new[] { "dana5", "dana4", "dana3", "dana2", "dana", "Sheet1" }, book.Worksheets.Select(w => w.Name));
+                    Assert.Equal(new[] { "dana", "dana2", "dana3", "dana4", "dana5", "Sheet1" }, book.Worksheets.Select(w => w.Name));
                     Assert.Equal("سلام", book.Worksheet("dana").Cell(1, 1).GetString());
                 }
             }

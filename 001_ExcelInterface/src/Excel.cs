@@ -23,25 +23,33 @@ namespace ExcelInterface
             /* Create the sheets and fill them */
             for(int i=0; i<Sheets.Count; i++)
             {
-                // Sheets are written in list order, each one added before the workbook's existing
-                // active sheet.
+                // Sheets are written in list order, each one added before the workbook's default
+                // sheet, which stays last.
                 Sheets[i].save(oWB);
             }
 
             // Clearing UserControl lets Quit close the application once the file is saved.
             oXL.UserControl = false;
+            // With alerts off, an existing file is replaced without a prompt in the hidden
+            // application.
+            oXL.DisplayAlerts = false;
 
-            /* Save the sheets */
-            oWB.SaveAs(fileAddress, XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing,
-                false, false,
-                XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing,
-                Type.Missing, Type.Missing);
+            try
+            {
+                /* Save the sheets */
+                oWB.SaveAs(fileAddress, XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing,
+                    false, false,
+                    XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing,
+                    Type.Missing, Type.Missing);
 
-            /* Close the workbook and the Excel application after all done */
-            oWB.Close(Type.Missing, Type.Missing, Type.Missing);
-            // Quit runs only if SaveAs and Close succeed; an exception earlier leaves the
-            // application open.
-            oXL.Quit();
+                /* Close the workbook and the Excel application after all done */
+                oWB.Close(Type.Missing, Type.Missing, Type.Missing);
+            }
+            finally
+            {
+                // Quit runs even when SaveAs or Close throws, so no application is left open.
+                oXL.Quit();
+            }
 
         }
     }

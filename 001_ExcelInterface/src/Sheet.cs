@@ -18,7 +18,9 @@ namespace ExcelInterface
         
         internal void save(Workbook oWB)
         {
-            _Worksheet oSheetWorksheet = oWB.Worksheets.Add(System.Type.Missing,
+            // Added before the workbook's last sheet, its default one, so sheets keep their list
+            // order.
+            _Worksheet oSheetWorksheet = oWB.Worksheets.Add(oWB.Worksheets[oWB.Worksheets.Count],
                                     System.Type.Missing, System.Type.Missing, System.Type.Missing);
             // Without a name the worksheet keeps the default name the application assigns.
             if (!string.IsNullOrEmpty(Name))

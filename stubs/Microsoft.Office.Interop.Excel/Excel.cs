@@ -20,10 +20,12 @@ namespace Microsoft.Office.Interop.Excel
     {
         public Application()
         {
-            Workbooks = new Workbooks();
+            Workbooks = new Workbooks(this);
+            DisplayAlerts = true;
         }
         public Workbooks Workbooks { get; private set; }
         public bool UserControl { get; set; }
+        public bool DisplayAlerts { get; set; }
 
         public void Quit()
         {
@@ -33,28 +35,38 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Workbooks
     {
+        private readonly Application application;
+
+        internal Workbooks(Application application)
+        {
+            this.application = application;
+        }
+
         /// <summary>
         /// A new workbook with one sheet, Sheet1, active; the template is not used.
         /// </summary>
         public Workbook Add(object template)
         {
-            return new Workbook();
+            return new Workbook(application);
         }
     }
 
     public class Workbook
     {
         private readonly XLWorkbook book = new XLWorkbook();
+        private readonly Application application;
 
-        public Workbook()
+        internal Workbook(Application application)
         {
+            this.application = application;
             Worksheets = new Sheets(book);
         }
         public Sheets Worksheets { get; private set; }
 
         /// <summary>
         /// Writes the workbook as .xlsx. A name with no extension gets ".xlsx"; a folder that does
-        /// not exist throws and writes nothing.
+        /// not exist throws and writes nothing. With DisplayAlerts on, Excel would ask whether to
+        /// replace an existing file, which no one can answer in a hidden application: that throws.
         /// </summary>
         public void SaveAs(object fileName, object fileFormat, object password, object writeResPassword,
             object readOnlyRecommended, object createBackup, XlSaveAsAccessMode accessMode,
@@ -64,6 +76,10 @@ namespace Microsoft.Office.Interop.Excel
             if (Path.GetExtension(path) == "")
             {
                 path += ".xlsx";
+            }
+            if (application.DisplayAlerts && File.Exists(path))
+            {
+                throw new IOException("Replacing " + path + " waits for an answer to Excel's alert.");
             }
             using (FileStream stream = new FileStream(path, FileMode.Create))
             {
@@ -80,29 +96,38 @@ namespace Microsoft.Office.Interop.Excel
     public class Sheets
     {
         private readonly XLWorkbook book;
-        private IXLWorksheet active;
         private int created;
 
         internal Sheets(XLWorkbook book)
         {
             this.book = book;
-            active = book.Worksheets.Add("Sheet" + (++created));
+            book.Worksheets.Add("Sheet" + (++created));
+        }
+        public int Count
+        {
+            get { return book.Worksheets.Count; }
         }
 
         /// <summary>
-        /// As Excel does with no arguments: a sheet with the next default name goes before the
-        /// active sheet and becomes the active one.
+        /// The sheet at a position from 1.
+        /// </summary>
+        public _Worksheet this[object index]
+        {
+            get { return new _Worksheet(book.Worksheet((int)index)); }
+        }
+
+        /// <summary>
+        /// A sheet with the next default name goes before the sheet given as before.
         /// </summary>
         public _Worksheet Add(object before, object after, object count, object type)
         {
-            active = book.Worksheets.Add("Sheet" + (++created), active.Position);
-            return new _Worksheet(active);
+            return new _Worksheet(book.Worksheets.Add("Sheet" + (++created), ((_Worksheet)before).sheet.Position));
         }
     }
 
     public class _Worksheet
     {
-        private readonly IXLWorksheet sheet;
+        internal readonly IXLWorksheet sheet;
 
         internal _Worksheet(IXLWorksheet sheet)
         {

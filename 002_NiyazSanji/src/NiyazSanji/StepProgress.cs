@@ -29,6 +29,14 @@ namespace NiyazSanji
 				// Labels are rebuilt on every assignment. They are sized and placed only during
 				// painting.
 				texts = value;
+                if (lables != null)
+                {
+                    foreach (Label lb in lables)
+                    {
+                        lb.Font.Dispose();
+                        lb.Dispose();
+                    }
+                }
                 panel.Controls.Clear();
                 lables = new Label[Len];
 				for (int i = 0; i < Len; i++)
