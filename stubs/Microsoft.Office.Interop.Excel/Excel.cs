@@ -43,7 +43,7 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// A new workbook with one sheet, Sheet1, active; the template is not used.
+        /// A new workbook with one sheet, Sheet1; the template is not used.
         /// </summary>
         public Workbook Add(object template)
         {
