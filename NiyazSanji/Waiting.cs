@@ -191,7 +191,7 @@ namespace NiyazSanji
 
                 return "";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return p.KhaneBehdasht;
             }
@@ -265,7 +265,7 @@ namespace NiyazSanji
 
                 return "";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return "error";
             }
