@@ -14,7 +14,7 @@ namespace NiyazSanji
         private readonly int gap = 4;
 
         private string[] texts;
-        private Label[] lables;
+        private Label[] labels;
 		private Color onColor;
 		private Brush onBrush;
 		private Color offColor;
@@ -29,20 +29,20 @@ namespace NiyazSanji
 				// Labels are rebuilt on every assignment. They are sized and placed only during
 				// painting.
 				texts = value;
-                if (lables != null)
+                if (labels != null)
                 {
-                    foreach (Label lb in lables)
+                    foreach (Label lb in labels)
                     {
                         lb.Font.Dispose();
                         lb.Dispose();
                     }
                 }
                 panel.Controls.Clear();
-                lables = new Label[Len];
+                labels = new Label[Len];
 				for (int i = 0; i < Len; i++)
                 {
-                    lables[i] = createLable();
-                    lables[i].Text = texts[i];
+                    labels[i] = createLabel();
+                    labels[i].Text = texts[i];
                     
                 }
                 panel.Invalidate();
@@ -86,7 +86,7 @@ namespace NiyazSanji
 
 		}
 
-        private Label createLable()
+        private Label createLabel()
         {
             Label lb = new Label();
             panel.Controls.Add(lb);
@@ -131,7 +131,7 @@ namespace NiyazSanji
             int i = Len - 1;
 
 
-            Label l = lables[i];
+            Label l = labels[i];
             // The end segments take an extra arrow width to cover their flat outer side.
             l.Size = new Size(ArrowWidth + boxWidth, height);
             l.Location = new Point(pos, top);
@@ -153,7 +153,7 @@ namespace NiyazSanji
 			for (int j = 1; j < Len - 1; j++)
 			{
 				int current = Len - 1 - j;
-                Label l2 = lables[current];
+                Label l2 = labels[current];
                 l2.Size = new Size(boxWidth, height);
                 l2.Location = new Point(pos, top);
                 l2.ForeColor = current <= SelectedIndex ? OnTextColor : OffTextColor;
@@ -172,7 +172,7 @@ namespace NiyazSanji
 			}
 
 			//last
-            Label l3 = lables[0];
+            Label l3 = labels[0];
             l3.Size = new Size(boxWidth+ArrowWidth, height);
             l3.Location = new Point(pos, top);
             l3.ForeColor = 0 <= SelectedIndex ? OnTextColor : OffTextColor;

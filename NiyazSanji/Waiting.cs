@@ -11,7 +11,7 @@ namespace NiyazSanji
 {
     public partial class Waiting : Form
     {
-        Form parrent;
+        Form parent;
         List<Processor> processList;
         Manager manager;
         string address;
@@ -23,7 +23,7 @@ namespace NiyazSanji
         /// one workbook is written from the manager; otherwise one workbook is written per
         /// processor.
         /// </summary>
-        public Waiting(Form parrent, Manager m, List<Processor> p, string fileAddress,bool isFolder,bool isShahrestan=false)
+        public Waiting(Form parent, Manager m, List<Processor> p, string fileAddress,bool isFolder,bool isShahrestan=false)
         {
             InitializeComponent();
             StartPosition = FormStartPosition.CenterScreen;
@@ -32,8 +32,8 @@ namespace NiyazSanji
             this.isShahrestan = isShahrestan;
             this.isFolder = isFolder;
             this.address = fileAddress;
-            this.parrent = parrent;
-            parrent.Enabled = false;
+            this.parent = parent;
+            parent.Enabled = false;
 
             // A single save has no intermediate steps, so the bar only animates. With several
             // houses it advances as each file finishes.
@@ -106,7 +106,7 @@ namespace NiyazSanji
                 MessageBox.Show(" فایل" + "\u200c " + "با موفقیت ذخیره شده" + "\u200c" + "است.", "موفق", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
-            parrent.Enabled = true;
+            parent.Enabled = true;
         }
 
         private void bgwSave_RunWorkerCompleted2(object sender, RunWorkerCompletedEventArgs e)
@@ -123,7 +123,7 @@ namespace NiyazSanji
                 MessageBox.Show("تمام فایل" + "\u200c" + "ها با موفقیت ذخیره شده" + "\u200c" + "اند.", "موفق", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
-            parrent.Enabled = true;
+            parent.Enabled = true;
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace NiyazSanji
                 for (int i = 0; i < p.sortedScores.Count; i++)
                 {
                     var pair = p.sortedScores[i];
-                    System.Drawing.Color c = manager.getResutlItem(pair.Item1.Item1,pair.Item1.Item2).getColor();
+                    System.Drawing.Color c = manager.getResultItem(pair.Item1.Item1,pair.Item1.Item2).getColor();
                     // Only the first white-coloured item in rank order is recoloured light green,
                     // or the first two when Program.isKhaneBehdasht is set.
                     if(count < (Program.isKhaneBehdasht? 2 : 1) && c == System.Drawing.Color.White){
@@ -233,7 +233,7 @@ namespace NiyazSanji
                     int count = 1;
                     foreach (var item in group.Value)
                     {
-                        ResultItem ri =  manager.getResutlItem(group.Key, item.Item1);
+                        ResultItem ri =  manager.getResultItem(group.Key, item.Item1);
                         System.Drawing.Color c = ri.getColor();
                         sheet.Cells.Add(new Cell(count + 1, 1) { Value = "" + count, color = c });
                         sheet.Cells.Add(new Cell(count + 1, 2) { Value = d.getItemById(item.Item1).title, color = c });

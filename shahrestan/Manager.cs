@@ -51,7 +51,7 @@ namespace shahrestan
         /// </summary>
         public Dictionary<int, Dictionary<int, Item>> other { get; private set; }
 
-        public ResultItem getResutlItem(int groupId, int itemId)
+        public ResultItem getResultItem(int groupId, int itemId)
         {
             return new ResultItem(Data.getInstance().getItemById(itemId).level);
         }
